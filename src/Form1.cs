@@ -744,7 +744,7 @@ namespace DataAnonymization
                         if (genderLUT != null)
                         {
                             foreach (DataRow row in anonymizedData.Rows)
-                                row["Gender"] = incrementalGeneralization(row["Gender"].ToString(), qidentifier.Value, genderLUT);
+                                row[qidentifier.Key] = incrementalGeneralization(row[qidentifier.Key].ToString(), qidentifier.Value, genderLUT);
                         }
                         else
                         {
@@ -1206,9 +1206,9 @@ namespace DataAnonymization
                 }
 
                 // Every node regenerates the whole table from originData, so each lattice node
-                // costs a full pass over all rows and QIs. anonData is left holding the
-                // generalization of the last node, not the one the user applied.
-                anonData = perfomDataAnonymization(originData, _QI).Copy();
+                // costs a full pass over all rows and QIs. The table stays local, so anonData keeps
+                // the generalization the user applied.
+                DataTable nodeData = perfomDataAnonymization(originData, _QI);
 
                 // nodes group detection
                 if (boundary != pair.Value)
@@ -1227,7 +1227,7 @@ namespace DataAnonymization
                 // k is measured on the just-generalized table, using the QI columns currently
                 // checked. Changing the QI selection after this run leaves stale k values in
                 // levelwiseLATTICE.
-                _node.AnonymityLevel = getAnonymityLevel(anonData, getGroupingClause());
+                _node.AnonymityLevel = getAnonymityLevel(nodeData, getGroupingClause());
                 levelWisenodeInformation.Add(_node);
 
                 // handle last level and add last nodeList to output
@@ -1263,8 +1263,9 @@ namespace DataAnonymization
 
             //find k-minimal solution with binary search
             untagLatticeLevels(lvLattice);
-            // The search covers level indices 0 through Count-1, starting with previousLevel 0.
-            findKMinimalNodes(0, lvLattice.Count - 1, k, lvLattice, kMinimalSolutions, 0);
+            // The search covers level indices 0 through Count-1, starting with previousLevel 0. The
+            // mid level never reaches eNode, so eNode is Count.
+            findKMinimalNodes(0, lvLattice.Count, k, lvLattice, kMinimalSolutions, 0);
 
             return kMinimalSolutions;
         }
@@ -1276,8 +1277,8 @@ namespace DataAnonymization
         /// <returns>optimal node</returns>
         private Node getGloballyOptimalSolution(List<Node> kMinimalNodes)
         {
-            // With an empty list a default Node is returned, not null.
-            Node opt = new Node();
+            // With an empty list null is returned.
+            Node opt = null;
 
             //compare minimal k-solutions and find globally optimal solution
             if (kMinimalNodes.Count > 0)
