@@ -81,6 +81,7 @@ namespace DataAnonymization.Tests
         /// <summary>
         /// Runs the action and answers each dialog that it shows: a message box with the given answer, a file
         /// dialog with the given file. Returns the messages and the file names that the file dialogs suggested.
+        /// It reads the fields of Mono's message box and file dialog forms.
         /// </summary>
         private static List<string> Answer(DialogResult answer, Action action, string file = null)
         {
