@@ -181,6 +181,7 @@ namespace DataAnonymization
             //clear DataGridView
             dgvData.DataSource = null;
             originData = new DataTable();
+            anonData = new DataTable();
 
             //clear lists
             LATTICE = new Dictionary<List<int>, int>();

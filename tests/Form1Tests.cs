@@ -320,6 +320,12 @@ namespace DataAnonymization.Tests
                 DataTable saved = (DataTable)Call(form, "getData", path, true);
                 Assert.Equal(new[] { "Age", "ZIP Code" }, saved.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
                 Assert.Equal(new[] { "30-39,902**" }, Rows(saved));
+
+                // a second file that nothing has anonymized yet
+                Answer(DialogResult.OK, () => Click(form, "btnLoadData_Click"), TempCsv("Age\n35\n"));
+                path = TempCsv(null);
+                Assert.Equal(new[] { "Error: No anonymized data available for storage!" }, Answer(DialogResult.OK, () => Click(form, "btnSaveData_Click"), path));
+                Assert.False(File.Exists(path));
             }
         }
 
