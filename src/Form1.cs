@@ -346,7 +346,7 @@ namespace DataAnonymization
                 qiLine = "";
             }
 
-            lblStatusDgvGen1.Text = string.Format("Total Record Count: {0}", dgvGeneralizedView.RowCount);
+            lblStatusDgvGen1.Text = string.Format("{0}", dgvGeneralizedView.Rows.Cast<DataGridViewRow>().Count(row => !row.IsNewRow));
         }
 
         private void performGeneralization(List<int> genLevel)

@@ -219,6 +219,7 @@ namespace DataAnonymization.Tests
                 DataGridView view = Get<DataGridView>(form, "dgvGeneralizedView");
                 Assert.Equal(new[] { "2 30-39 * 9021* ", "1 40-49 Unknown 9021* " },
                     Enumerable.Range(0, 2).Select(i => view.Rows[i].Cells["K"].Value + " " + view.Rows[i].Cells["QI"].Value));
+                Assert.Equal("2", Get<ToolStripStatusLabel>(form, "lblStatusDgvGen1").Text);
             }
         }
 
