@@ -559,6 +559,7 @@ namespace DataAnonymization
                         break;
                     case "ZIP code":
                     case "zip code":
+                    case "Zip code":
                     case "Zip Code":
                     case "ZIP Code":
                         if (maxGenLevel.Length != 0)

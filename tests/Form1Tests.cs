@@ -195,6 +195,10 @@ namespace DataAnonymization.Tests
                 DataGridView grid = Get<DataGridView>(form, "dgvData");
                 Assert.Equal(Color.LightGreen, grid.Columns["ZIP Code"].DefaultCellStyle.BackColor);
                 Assert.Equal(Color.White, grid.Columns["Name"].DefaultCellStyle.BackColor);
+
+                Answer(DialogResult.OK, () => Click(form, "btnLoadData_Click"), TempCsv("Zip code\n90210\n"));
+                Check(form, "chBxListQIs", "Zip code");
+                Assert.Equal("5", Get<TextBox>(form, "txtMaxGenLevel").Text);
             }
         }
 
