@@ -99,9 +99,9 @@ namespace DataAnonymization
         /// <returns>LUT as DataTable</returns>
         private DataTable loadLUT(string path, out int boundary)
         {
-            DataTable LUT = new DataTable();
-            // Without the file the LUT stays an empty table and the maximum level defaults to 1.
-            // With an empty LUT every lookup returns the input unchanged.
+            DataTable LUT = null;
+            // Without the file the LUT stays null and the maximum level defaults to 1, so the QI is
+            // replaced by the substitution character like a column without its own rule.
             boundary = 1;
 
             if (File.Exists(path))
@@ -285,9 +285,11 @@ namespace DataAnonymization
                     int[] maxGenLevel = new int[0];
                     try
                     {
-                        // Levels are comma-separated integers. Any non-numeric part raises an
-                        // exception and shows the error message.
+                        // Levels are comma-separated integers, one per checked QI. Any non-numeric
+                        // part or missing level raises an exception and shows the error message.
                         genLevel = (from n in txtBxGenLevel.Text.Split(fileSeparatorChar) select Convert.ToInt32(n)).ToArray();
+                        if (genLevel.Length < chBxListQIs.CheckedItems.Count)
+                            throw new FormatException();
                     }
                     catch (Exception)
                     {
@@ -360,10 +362,15 @@ namespace DataAnonymization
                     _QI.Add(chBxListQIs.Items[i].ToString(), genLevel[j++]);
 
             //perfom anonymization using Look Up Table strategy
-            anonData = perfomDataAnonymization(originData, _QI).Copy();
+            anonData = perfomDataAnonymization(originData, _QI, getUniqueIdentifiers()).Copy();
 
             //output anonymized data into Data grid view
             dgvData.DataSource = anonData;
+        }
+
+        private IEnumerable<string> getUniqueIdentifiers()
+        {
+            return chBxListUI.CheckedItems.Cast<object>().Select(item => item.ToString()).ToList();
         }
 
         private IEnumerable<string> getGroupingClause()
@@ -416,8 +423,9 @@ namespace DataAnonymization
                 try
                 {
                     // RunWorkerAsync throws InvalidOperationException while the worker is still
-                    // busy, which lands in this catch.
-                    bWorker.RunWorkerAsync();
+                    // busy, which lands in this catch. The worker gets the maximum levels and the
+                    // checked QIs and UIs read here, as it must not read the controls itself.
+                    bWorker.RunWorkerAsync(Tuple.Create((from n in txtMaxGenLevel.Text.Split(fileSeparatorChar) select Convert.ToInt32(n)).ToList(), getGroupingClause(), getUniqueIdentifiers()));
                 }
                 catch (Exception)
                 {
@@ -658,6 +666,7 @@ namespace DataAnonymization
                 data.Rows.Add(dr);
             }
 
+            sr.Close();
             return data;
         }
 
@@ -711,8 +720,9 @@ namespace DataAnonymization
         /// <param name="QI">
         /// A dictionary that maps a quasi-identifier's column name to the corresponding generalization level.
         /// </param>
+        /// <param name="uniqueIdentifiers">Columns that are removed from the result.</param>
         /// <returns>Anonymized data specified by the quasi-identifier at a specific level.</returns>
-        private DataTable perfomDataAnonymization(DataTable data, Dictionary<string, int> QI)
+        private DataTable perfomDataAnonymization(DataTable data, Dictionary<string, int> QI, IEnumerable<string> uniqueIdentifiers)
         {
             // copy data object to new reference (Clone() does not copy records)
             DataTable anonymizedData = data.Copy();
@@ -799,11 +809,8 @@ namespace DataAnonymization
             }
 
             //remove NUIs from table
-            for (int i = 0; i < chBxListUI.Items.Count; i++)
-            {
-                if (chBxListUI.GetItemChecked(i))
-                    anonymizedData.Columns.Remove(chBxListUI.Items[i].ToString());
-            }
+            foreach (string uniqueIdentifier in uniqueIdentifiers)
+                anonymizedData.Columns.Remove(uniqueIdentifier);
 
             return anonymizedData;
         }
@@ -824,9 +831,9 @@ namespace DataAnonymization
             // Keeps all but the last 'level' characters, appends 'level' substitution characters,
             // then left-pads with '0' to 'pad' characters. For "90210" at level 2 this gives
             // "902**". For "801" at level 1 it gives "80*", padded to "0080*". A level larger than
-            // the input length makes String.Remove throw ArgumentOutOfRangeException, so the level
-            // must stay between 0 and the value's length. At level 0 the value only gets padded.
-            return (input.Remove(input.Length - level, level) + repeatString(subChar, level)).PadLeft(pad, '0');
+            // the input length replaces the whole value, so "801" at level 4 gives "0****". At
+            // level 0 the value only gets padded.
+            return (input.Remove(input.Length - Math.Min(level, input.Length)) + repeatString(subChar, level)).PadLeft(pad, '0');
         }
 
         /// <summary>
@@ -1104,10 +1111,26 @@ namespace DataAnonymization
 
         private void btnGetOptimalSolution_Click(object sender, EventArgs e)
         {
+            // A non-numeric k stops here, before showSolution reads it again.
+            int k;
+            if (!int.TryParse(txtK.Text, out k))
+            {
+                MessageBox.Show("Error: Please define valid anonymization level (k)!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             //recalculate lattice if new max generalization value is entered
             if (LATTICE.Count == 0 || maxGenLevelchanged)
             {
-                LATTICE = buildLattice((from n in txtMaxGenLevel.Text.Split(fileSeparatorChar) select Convert.ToInt32(n)).ToArray().ToList());
+                try
+                {
+                    LATTICE = buildLattice((from n in txtMaxGenLevel.Text.Split(fileSeparatorChar) select Convert.ToInt32(n)).ToArray().ToList());
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show("Error: Please define valid maximum generalization level!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
             }
 
             //recalculate levelwise information (precision, k) of each node if new
@@ -1120,12 +1143,20 @@ namespace DataAnonymization
                 progressCounter = 0;
                 progressBar.Maximum = LATTICE.Count;
 
-                bWorker.RunWorkerAsync();
+                try
+                {
+                    bWorker.RunWorkerAsync(Tuple.Create((from n in txtMaxGenLevel.Text.Split(fileSeparatorChar) select Convert.ToInt32(n)).ToList(), getGroupingClause(), getUniqueIdentifiers()));
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show("Error: Please set maximum generalization level!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
             }
             else
             {
                 //if levelLattice was already determinded and calculated do not repeat whole calculation
-                if (Convert.ToInt32(txtK.Text) > greatestK)
+                if (k > greatestK)
                     MessageBox.Show("Error: selected anonymization level (k) is too high!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 else
                     showSolution();
@@ -1181,8 +1212,10 @@ namespace DataAnonymization
         /// </summary>
         /// <param name="lattice">decision tree</param>
         /// <param name="maxGeneralization">to calculate the precision</param>
+        /// <param name="groupingClause">checked QIs</param>
+        /// <param name="uniqueIdentifiers">checked UIs</param>
         /// <returns>a more level oriented lattice</returns>
-        private Dictionary<int, nodePair> getLevelwiseLattice(Dictionary<List<int>, int> lattice, List<int> maxGeneralization)
+        private Dictionary<int, nodePair> getLevelwiseLattice(Dictionary<List<int>, int> lattice, List<int> maxGeneralization, IEnumerable<string> groupingClause, IEnumerable<string> uniqueIdentifiers)
         {
             Dictionary<int, nodePair> levelLattice = new Dictionary<int, nodePair>();
             List<Node> levelWisenodeInformation = new List<Node>();
@@ -1201,16 +1234,13 @@ namespace DataAnonymization
                 Dictionary<string, int> _QI = new Dictionary<string, int>();
 
                 //only use checked columns
-                for (int i = 0; i < chBxListQIs.Items.Count; i++)
-                {
-                    if (chBxListQIs.GetItemChecked(i))
-                        _QI.Add(chBxListQIs.Items[i].ToString(), pair.Key.ToArray()[j++]);
-                }
+                foreach (string qi in groupingClause)
+                    _QI.Add(qi, pair.Key.ToArray()[j++]);
 
                 // Every node regenerates the whole table from originData, so each lattice node
                 // costs a full pass over all rows and QIs. The table stays local, so anonData keeps
                 // the generalization the user applied.
-                DataTable nodeData = perfomDataAnonymization(originData, _QI);
+                DataTable nodeData = perfomDataAnonymization(originData, _QI, uniqueIdentifiers);
 
                 // nodes group detection
                 if (boundary != pair.Value)
@@ -1226,10 +1256,10 @@ namespace DataAnonymization
                 _node = new Node();
                 _node.NodeIds = pair.Key;
                 _node.precision = getPrecision(pair.Key, maxGeneralization);
-                // k is measured on the just-generalized table, using the QI columns currently
-                // checked. Changing the QI selection after this run leaves stale k values in
-                // levelwiseLATTICE.
-                _node.AnonymityLevel = getAnonymityLevel(nodeData, getGroupingClause());
+                // k is measured on the just-generalized table, using the QI columns checked when
+                // the run started. Changing the QI selection after this run leaves stale k values
+                // in levelwiseLATTICE.
+                _node.AnonymityLevel = getAnonymityLevel(nodeData, groupingClause);
                 levelWisenodeInformation.Add(_node);
 
                 // handle last level and add last nodeList to output
@@ -1265,9 +1295,9 @@ namespace DataAnonymization
 
             //find k-minimal solution with binary search
             untagLatticeLevels(lvLattice);
-            // The search covers level indices 0 through Count-1, starting with previousLevel 0. The
-            // mid level never reaches eNode, so eNode is Count.
-            findKMinimalNodes(0, lvLattice.Count, k, lvLattice, kMinimalSolutions, 0);
+            // The search covers level indices 0 through Count-1. The mid level never reaches eNode,
+            // so eNode is Count, and previousLevel -1 lets a lattice of one level check level 0.
+            findKMinimalNodes(0, lvLattice.Count, k, lvLattice, kMinimalSolutions, -1);
 
             return kMinimalSolutions;
         }
@@ -1403,9 +1433,11 @@ namespace DataAnonymization
         {
             // Get the BackgroundWorker that raised this event.
             BackgroundWorker worker = sender as BackgroundWorker;
+            // maximum levels, checked QIs and checked UIs, read on the GUI thread
+            Tuple<List<int>, IEnumerable<string>, IEnumerable<string>> input = (Tuple<List<int>, IEnumerable<string>, IEnumerable<string>>)e.Argument;
 
             //recalculate precision and anonymity level
-            levelwiseLATTICE = getLevelwiseLattice(LATTICE, (from n in txtMaxGenLevel.Text.Split(fileSeparatorChar) select Convert.ToInt32(n)).ToArray().ToList());
+            levelwiseLATTICE = getLevelwiseLattice(LATTICE, input.Item1, input.Item2, input.Item3);
         }
 
         /// <summary>
@@ -1436,6 +1468,7 @@ namespace DataAnonymization
             }
             else if (e.Error != null)
             {
+                MessageBox.Show(string.Format("Error occured: {0}", e.Error.Message), "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             else
             {

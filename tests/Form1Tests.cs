@@ -205,7 +205,7 @@ namespace DataAnonymization.Tests
         [Fact]
         public void ManualAnonymization_GeneralizesAndShowsLossKAndClasses()
         {
-            using (Form1 form = Load("Name,Age,Sex,ZIP Code\nAnna,34,Male,90210\nBen,37,Female,90215\nCem,45,Unknown,90210\n"))
+            using (Form1 form = Load("Name,Age,Sex,ZIP Code\nAnna,34,Male,90210\nBen,37,Female,90215\nCem,45,Unknown,801\n"))
             {
                 Check(form, "chBxListQIs", "Age", "Sex", "ZIP Code");
                 TextBox levels = Get<TextBox>(form, "txtBxGenLevel");
@@ -213,17 +213,37 @@ namespace DataAnonymization.Tests
                 Assert.Equal(new[] { "Error: Please set generalization level!" }, Answer(DialogResult.OK, () => Call(form, "txtBxGenLevel_KeyDown", form, new KeyEventArgs(Keys.Enter))));
                 levels.Text = "1,x,1";
                 Assert.Equal(new[] { "Error: Please define valid generalization level!" }, Answer(DialogResult.OK, () => Click(form, "btnGeneralize_Click")));
+                levels.Text = "1,1";
+                Assert.Equal(new[] { "Error: Please define valid generalization level!" }, Answer(DialogResult.OK, () => Click(form, "btnGeneralize_Click")));
 
                 levels.Text = "1,1,1";
                 Click(form, "btnGeneralize_Click");
-                Assert.Equal(new[] { "Anna,30-39,*,9021*", "Ben,30-39,*,9021*", "Cem,40-49,Unknown,9021*" },
+                Assert.Equal(new[] { "Anna,30-39,*,9021*", "Ben,30-39,*,9021*", "Cem,40-49,Unknown,0080*" },
                     Rows(Get<DataTable>(form, "anonData")));
                 Assert.Equal("56.67 %", Get<ToolStripStatusLabel>(form, "lblDgvDataPrecision").Text);
                 Assert.Equal("1", Get<ToolStripStatusLabel>(form, "lblDgvDataK").Text);
                 DataGridView view = Get<DataGridView>(form, "dgvGeneralizedView");
-                Assert.Equal(new[] { "2 30-39 * 9021* ", "1 40-49 Unknown 9021* " },
+                Assert.Equal(new[] { "2 30-39 * 9021* ", "1 40-49 Unknown 0080* " },
                     Enumerable.Range(0, 2).Select(i => view.Rows[i].Cells["K"].Value + " " + view.Rows[i].Cells["QI"].Value));
                 Assert.Equal("2", Get<ToolStripStatusLabel>(form, "lblStatusDgvGen1").Text);
+
+                // a ZIP code shorter than its level is masked whole
+                levels.Text = "0,0,4";
+                Click(form, "btnGeneralize_Click");
+                Assert.Equal(new[] { "Anna,34,Male,9****", "Ben,37,Female,9****", "Cem,45,Unknown,0****" }, Rows(Get<DataTable>(form, "anonData")));
+            }
+
+            // without its look-up table, Age is masked like a column without a rule of its own
+            Environment.CurrentDirectory = Path.GetTempPath();
+            using (Form1 form = new Form1())
+            {
+                Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+                form.Show();
+                Answer(DialogResult.OK, () => Click(form, "btnLoadData_Click"), TempCsv("Age\n34\n"));
+                Check(form, "chBxListQIs", "Age");
+                Get<TextBox>(form, "txtBxGenLevel").Text = "1";
+                Click(form, "btnGeneralize_Click");
+                Assert.Equal(new[] { "*" }, Rows(Get<DataTable>(form, "anonData")));
             }
         }
 
@@ -283,6 +303,21 @@ namespace DataAnonymization.Tests
                 Assert.EndsWith("-\n( 0 )\t\t3\t0 %\n\nOPTIMAL SOLUTION:\n( 0 )\t\t3\t0 %\n", output.Text);
                 k.Text = "9";
                 Assert.Equal(new[] { "Error: selected anonymization level (k) is too high!" }, Answer(DialogResult.OK, () => Click(form, "btnGetOptimalSolution_Click")));
+                k.Text = "x";
+                Assert.Equal(new[] { "Error: Please define valid anonymization level (k)!" }, Answer(DialogResult.OK, () => Click(form, "btnGetOptimalSolution_Click")));
+                k.Text = "3";
+                TextBox max = Get<TextBox>(form, "txtMaxGenLevel");
+                max.Text = "y";
+                Assert.Equal(new[] { "Error: Please define valid maximum generalization level!" }, Answer(DialogResult.OK, () => Click(form, "btnGetOptimalSolution_Click")));
+
+                // a lattice of one level
+                max.Text = "0";
+                Answer(DialogResult.No, () => RunWorker(form, "btnGetOptimalSolution_Click"));
+                Assert.Contains("-\n( 0 )\t\t3\t", output.Text);
+
+                // a second click with a new maximum while the worker still searches
+                List<string> messages = Answer(DialogResult.No, () => { max.Text = "1"; Click(form, "btnGetOptimalSolution_Click"); max.Text = "0"; RunWorker(form, "btnGetOptimalSolution_Click"); });
+                Assert.Contains("Error: Please set maximum generalization level!", messages);
 
                 Assert.Null(Call(form, "getGloballyOptimalSolution", new List<Node>()));
             }
