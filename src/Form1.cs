@@ -833,7 +833,7 @@ namespace DataAnonymization
             // "902**". For "801" at level 1 it gives "80*", padded to "0080*". A level larger than
             // the input length replaces the whole value, so "801" at level 4 gives "0****". At
             // level 0 the value only gets padded.
-            return (input.Remove(input.Length - Math.Min(level, input.Length)) + repeatString(subChar, level)).PadLeft(pad, '0');
+            return (input.Substring(0, input.Length - Math.Min(level, input.Length)) + repeatString(subChar, level)).PadLeft(pad, '0');
         }
 
         /// <summary>

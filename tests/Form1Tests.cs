@@ -231,6 +231,11 @@ namespace DataAnonymization.Tests
                 levels.Text = "0,0,4";
                 Click(form, "btnGeneralize_Click");
                 Assert.Equal(new[] { "Anna,34,Male,9****", "Ben,37,Female,9****", "Cem,45,Unknown,0****" }, Rows(Get<DataTable>(form, "anonData")));
+
+                // at level 0 a ZIP code is only padded
+                levels.Text = "0,0,0";
+                Click(form, "btnGeneralize_Click");
+                Assert.Equal(new[] { "Anna,34,Male,90210", "Ben,37,Female,90215", "Cem,45,Unknown,00801" }, Rows(Get<DataTable>(form, "anonData")));
             }
 
             // without its look-up table, Age is masked like a column without a rule of its own
