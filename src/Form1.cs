@@ -399,7 +399,7 @@ namespace DataAnonymization
             {
                 try
                 {
-                    LATTICE = buildLattice((from n in txtMaxGenLevel.Text.Split(fileSeparatorChar) select Convert.ToInt32(n)).ToArray().ToList());
+                    LATTICE = buildLattice((from n in txtMaxGenLevel.Text.Split(fileSeparatorChar) select Convert.ToInt32(n)).ToList());
                 }
                 catch (Exception)
                 {
@@ -910,14 +910,10 @@ namespace DataAnonymization
             queryEnum.GroupBy(r => new NTuple<object>(from column in groupingClause select r[column])).
 
             //select columns
-            Select(g => {
-                var qiKeys = g.Key.Values;
-                var count = g.Count();
-                // The anonymous type is read back through dynamic in showQIs and
-                // getAnonymityLevel. The property names K and EventID must stay in step with those
-                // readers, or they fail at run time.
-                return new { K = count, EventID = qiKeys.ToList() };
-            }).ToList();
+            // The anonymous type is read back through dynamic in showQIs and
+            // getAnonymityLevel. The property names K and EventID must stay in step with those
+            // readers, or they fail at run time.
+            Select(g => new { K = g.Count(), EventID = g.Key.Values.ToList() }).ToList();
 
             return groupedData;
         }
@@ -1124,7 +1120,7 @@ namespace DataAnonymization
             {
                 try
                 {
-                    LATTICE = buildLattice((from n in txtMaxGenLevel.Text.Split(fileSeparatorChar) select Convert.ToInt32(n)).ToArray().ToList());
+                    LATTICE = buildLattice((from n in txtMaxGenLevel.Text.Split(fileSeparatorChar) select Convert.ToInt32(n)).ToList());
                 }
                 catch (Exception)
                 {
@@ -1174,7 +1170,7 @@ namespace DataAnonymization
         private void showSolution()
         {
             //calculate optimal generalization
-            List<Node> kMinimalNodes = getKMinimalNodes(levelwiseLATTICE, Convert.ToInt32(txtK.Text), (from n in txtMaxGenLevel.Text.Split(fileSeparatorChar) select Convert.ToInt32(n)).ToArray().ToList());
+            List<Node> kMinimalNodes = getKMinimalNodes(levelwiseLATTICE, Convert.ToInt32(txtK.Text), (from n in txtMaxGenLevel.Text.Split(fileSeparatorChar) select Convert.ToInt32(n)).ToList());
 
             //display found k-minimal solutions
             rTxtBxNodesOutput.Text = "k-MINIMAL NODE(s):\nNODE\t\tk\tPRECISION\n";
@@ -1235,7 +1231,7 @@ namespace DataAnonymization
 
                 //only use checked columns
                 foreach (string qi in groupingClause)
-                    _QI.Add(qi, pair.Key.ToArray()[j++]);
+                    _QI.Add(qi, pair.Key[j++]);
 
                 // Every node regenerates the whole table from originData, so each lattice node
                 // costs a full pass over all rows and QIs. The table stays local, so anonData keeps
@@ -1407,8 +1403,7 @@ namespace DataAnonymization
         private void untagLatticeLevels(Dictionary<int, nodePair> nodesDict)
         {
             nodePair _tupel;
-            int i = 0;
-            for (; i < nodesDict.Count; i++)
+            for (int i = 0; i < nodesDict.Count; i++)
             {
                 _tupel._nodeList = nodesDict.Values.ElementAt(i)._nodeList;
                 _tupel._taggingFlag = false;
@@ -1431,8 +1426,6 @@ namespace DataAnonymization
         /// <param name="e">event data</param>
         private void bw_DoWork(object sender, DoWorkEventArgs e)
         {
-            // Get the BackgroundWorker that raised this event.
-            BackgroundWorker worker = sender as BackgroundWorker;
             // maximum levels, checked QIs and checked UIs, read on the GUI thread
             Tuple<List<int>, IEnumerable<string>, IEnumerable<string>> input = (Tuple<List<int>, IEnumerable<string>, IEnumerable<string>>)e.Argument;
 
