@@ -341,7 +341,7 @@ namespace DataAnonymization
 
             foreach (dynamic group in getGrouping(data, groupingClause))
             {
-                foreach (var qi in group.EventID)
+                foreach (var qi in group.QIValues)
                     qiLine += qi.ToString() + " ";
 
                 dgvGeneralizedView.Rows.Add(group.K, qiLine);
@@ -892,7 +892,7 @@ namespace DataAnonymization
         /// Age     Gender  ZIP
         /// 24      M       52066
         /// 24      M       52066
-        /// group by Age, Gender, Zip -> K = 2, EventID = (24, M, 52066)
+        /// group by Age, Gender, Zip -> K = 2, QIValues = (24, M, 52066)
         /// </summary>
         /// <param name="data">Data to find quasi-identifier by grouping them into equivalence classes.</param>
         /// <param name="groupingClause">Columns that reference equivalence classes.</param>
@@ -911,9 +911,9 @@ namespace DataAnonymization
 
             //select columns
             // The anonymous type is read back through dynamic in showQIs and
-            // getAnonymityLevel. The property names K and EventID must stay in step with those
+            // getAnonymityLevel. The property names K and QIValues must stay in step with those
             // readers, or they fail at run time.
-            Select(g => new { K = g.Count(), EventID = g.Key.Values.ToList() }).ToList();
+            Select(g => new { K = g.Count(), QIValues = g.Key.Values.ToList() }).ToList();
 
             return groupedData;
         }
